@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class LoadingScript : MonoBehaviour
+{
+	public static bool disactiveloading;
+}

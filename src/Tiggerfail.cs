@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Tiggerfail : MonoBehaviour
+{
+	public static bool fail;
+}
