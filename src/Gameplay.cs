@@ -405,7 +405,7 @@ public class Gameplay : MonoBehaviour
 		}
 		if (Application.loadedLevel == 4||Application.loadedLevel == 5) {
 			MenuDinoHunterWithStoreWork.Xp = 20;
-			Menu.savecash = 30;
+			MenuDinoHunterWithStoreWork.savecash = 30;
 		}
 		if (Application.loadedLevel == 6 ||
 			Application.loadedLevel == 7||

@@ -125,15 +125,15 @@ public class Menu : MonoBehaviour {
     void Update(){
 
 
-        int level1 = PlayerPrefs.GetInt("Mission1");
-        int level2 = PlayerPrefs.GetInt("Mission2");
-        int level3 = PlayerPrefs.GetInt("Mission3");
-        int level4 = PlayerPrefs.GetInt("Mission4");
-        int level5 = PlayerPrefs.GetInt("Mission5");
-        int level6 = PlayerPrefs.GetInt("Mission6");
-        int level7 = PlayerPrefs.GetInt("Mission7");
-        int level8 = PlayerPrefs.GetInt("Mission8");
-        int level9 = PlayerPrefs.GetInt("Mission9");
+        int level1 = PlayerPrefs.GetInt("level2");
+        int level2 = PlayerPrefs.GetInt("level3");
+        int level3 = PlayerPrefs.GetInt("level4");
+        int level4 = PlayerPrefs.GetInt("level5");
+        int level5 = PlayerPrefs.GetInt("level6");
+        int level6 = PlayerPrefs.GetInt("level7");
+        int level7 = PlayerPrefs.GetInt("level8");
+        int level8 = PlayerPrefs.GetInt("level9");
+        int level9 = PlayerPrefs.GetInt("level10");
         int level10 = PlayerPrefs.GetInt("Mission10");
         int level11 = PlayerPrefs.GetInt("Mission11");
         int level12 = PlayerPrefs.GetInt("Mission12");
@@ -493,7 +493,7 @@ public class Menu : MonoBehaviour {
 
 
     public void level2selected(){
-        int Mission1 = PlayerPrefs.GetInt("Mission1");
+        int Mission1 = PlayerPrefs.GetInt("level2");
         if (Mission1 == 1)
         {
             buttonplay.SetActive(true);
@@ -516,7 +516,7 @@ public class Menu : MonoBehaviour {
     }
 
     public void level3selected(){
-        int Mission2 = PlayerPrefs.GetInt("Mission2");
+        int Mission2 = PlayerPrefs.GetInt("level3");
         if (Mission2 == 1)
         {
             buttonplay.SetActive(true);
@@ -539,7 +539,7 @@ public class Menu : MonoBehaviour {
     }
 
     public void level4selected(){
-        int Mission3 = PlayerPrefs.GetInt("Mission3");
+        int Mission3 = PlayerPrefs.GetInt("level4");
         if (Mission3 == 1)
         {
             buttonplay.SetActive(true);
@@ -562,7 +562,7 @@ public class Menu : MonoBehaviour {
     }
 
     public void level5selected(){
-        int Mission4 = PlayerPrefs.GetInt("Mission4");
+        int Mission4 = PlayerPrefs.GetInt("level5");
         if (Mission4 == 1)
         {
             buttonplay.SetActive(true);
@@ -585,7 +585,7 @@ public class Menu : MonoBehaviour {
     }
 
     public void level6selected(){
-        int Mission5 = PlayerPrefs.GetInt("Mission5");
+        int Mission5 = PlayerPrefs.GetInt("level6");
         if (Mission5 == 1)
         {
             buttonplay.SetActive(true);
@@ -608,7 +608,7 @@ public class Menu : MonoBehaviour {
     }
 
     public void level7selected(){
-        int Mission6 = PlayerPrefs.GetInt("Mission6");
+        int Mission6 = PlayerPrefs.GetInt("level7");
         if (Mission6 == 1)
         {
             buttonplay.SetActive(true);
@@ -631,7 +631,7 @@ public class Menu : MonoBehaviour {
     }
 
     public void level8selected(){
-        int Mission7 = PlayerPrefs.GetInt("Mission7");
+        int Mission7 = PlayerPrefs.GetInt("level8");
         if (Mission7 == 1)
         {
             buttonplay.SetActive(true);
@@ -654,7 +654,7 @@ public class Menu : MonoBehaviour {
     }
 
     public void level9selected(){
-        int Mission8 = PlayerPrefs.GetInt("Mission8");
+        int Mission8 = PlayerPrefs.GetInt("level9");
         if (Mission8 == 1)
         {
             buttonplay.SetActive(true);
@@ -677,7 +677,7 @@ public class Menu : MonoBehaviour {
     }
 
     public void level10selected(){
-        int Mission9 = PlayerPrefs.GetInt("Mission9");
+        int Mission9 = PlayerPrefs.GetInt("level10");
         if (Mission9 == 1)
         {
             buttonplay.SetActive(true);

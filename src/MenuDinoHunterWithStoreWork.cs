@@ -1956,7 +1956,7 @@ void Start ()
             levelsimagses[5].SetActive(false);
             levelsimagses[7].SetActive(false);
             levelsimagses[8].SetActive(false);
-            if (PlayerPrefs.GetInt("level12") == 1)
+            if (PlayerPrefs.GetInt("level13") == 1)
             {
                 BonusLevelsBoxes[4].SetActive(false);
                 BonusLevelsBoxes[5].SetActive(false);
@@ -1966,7 +1966,7 @@ void Start ()
                 BonusLevelsBoxes[2].SetActive(false);
                 BonusLevelsBoxes[3].SetActive(true);
             }
-            if (PlayerPrefs.GetInt("level12") == 0)
+            if (PlayerPrefs.GetInt("level13") == 0)
             {
                 BonusLevelsBoxes[4].SetActive(false);
                 BonusLevelsBoxes[5].SetActive(false);
