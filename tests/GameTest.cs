@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 // Engine state is static: one test at a time.
@@ -10,7 +11,8 @@ using Xunit;
 
 // Each test starts from a fresh engine and fresh script statics, loads its scene through the
 // example's scene builder and plays with the example's commands, as a player would.
-public abstract class GameTest
+// After each test, no script callback may have thrown.
+public abstract class GameTest : IDisposable
 {
 	protected readonly StringWriter log = new StringWriter();
 
@@ -23,6 +25,8 @@ public abstract class GameTest
 				if (!field.IsInitOnly && !field.IsLiteral)
 					field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
 	}
+
+	public void Dispose() => Assert.True(Engine.Exceptions == 0, log.ToString());
 
 	protected static void Start(int level, Type menu = null) => Program.Start(level, menu ?? typeof(MenuDinoHunterWithStoreWork));
 
@@ -37,4 +41,6 @@ public abstract class GameTest
 	protected static GameObject Obj(string name) => Engine.Objects.First(o => o.name == name);
 	protected static bool Active(string name) => Obj(name).activeInHierarchy;
 	protected static int Pref(string key) => PlayerPrefs.GetInt(key);
+	protected static string Text(string name) => Obj(name).GetComponent<Text>().text;
+	protected static float Fill(string name) => Obj(name).GetComponent<Image>().fillAmount;
 }
