@@ -86,8 +86,7 @@ namespace UnityEngine
 
         public static void Reset()
         {
-            foreach (var o in objects.ToList()) Remove(o);
-            destroys.Clear();
+            ClearScene();
             clock = 0;
             pendingLoad = null;
             Application.loadedLevel = 0;
@@ -167,12 +166,18 @@ namespace UnityEngine
             go.transform.parent = null;
         }
 
+        // Every object goes, with its pending Invokes, coroutines and delayed Destroys.
+        static void ClearScene()
+        {
+            foreach (var o in objects.ToList()) Remove(o);
+            destroys.Clear();
+        }
+
         static void Load()
         {
             int level = pendingLoad.Value;
             pendingLoad = null;
-            foreach (var o in objects.ToList()) Remove(o);
-            destroys.Clear();
+            ClearScene();
             Application.loadedLevel = level;
             SceneBuilder?.Invoke(level);
         }
