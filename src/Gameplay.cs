@@ -314,6 +314,7 @@ public class Gameplay : MonoBehaviour
 		AdsManager.Instance.Nativealargedestroy ();
 		GetComponent<AudioSource>().PlayOneShot (audio, 1f);
 		faillevel=false;
+		Tiggerfail.fail=false;
 		clearlevel=false;
 		Hit_Body.killcounter=0;
 		AS_Bullet.bodyshot=false;

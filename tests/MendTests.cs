@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Values set under one name and read under another (issue "mend three values").
+// Values set under one name and read under another (issue "mend three values"), and a fail that outlived its hunt.
 public class MendTests : GameTest
 {
 	[Fact]
@@ -31,5 +31,17 @@ public class MendTests : GameTest
 		Assert.False(Active("lock2"));
 		Do("click play_button", "click level2selected", "click hunt", "wait 9");
 		Assert.Equal(3, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void AfterAnAttackFailsALevelTheNextHuntFromTheMenuStillRuns()
+	{
+		StoreMenu();
+		Do("click Buy_Sniper1", "click Equipped_Sniper1", "click Hunt_Sniper_Level_1", "wait 9", "click huntgo", "button Fire", "wait 6.5");
+		Assert.True(Active("failscreen"));
+		Do("click menubutton", "wait 11", "click Hunt_Bonus_Level_1", "wait 9", "click huntgo", "wait 5");
+		Assert.Equal(12, Application.loadedLevel);
+		Assert.Equal(1, Time.timeScale);
+		Assert.False(Active("failscreen"));
 	}
 }
