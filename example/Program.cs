@@ -131,6 +131,8 @@ public static class Program
 		var live = Engine.Objects.Where(o => o.activeInHierarchy).ToList();
 		string Join<T>(IEnumerable<T> items) => string.Join(", ", items);
 		return "level " + Application.loadedLevel + ", timeScale " + Time.timeScale.ToString(CultureInfo.InvariantCulture)
+			+ ", volume " + AudioListener.volume.ToString(CultureInfo.InvariantCulture)
+			+ ", sliders: " + Join(live.Select(o => o.GetComponent<Slider>()).Where(s => s != null).Select(s => s.gameObject.name + " " + s.value.ToString(CultureInfo.InvariantCulture)))
 			+ "\nactive: " + Join(Names(live))
 			+ "\ntexts: " + Join(live.Select(o => o.GetComponent<Text>()).Where(t => t != null && t.text != "").Select(t => t.gameObject.name + " \"" + t.text + "\""))
 			+ "\nfills: " + Join(live.Select(o => o.GetComponent<Image>()).Where(i => i != null).Select(i => i.gameObject.name + " " + i.fillAmount.ToString(CultureInfo.InvariantCulture)))

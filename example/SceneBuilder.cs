@@ -117,31 +117,45 @@ public static class SceneBuilder
 		return child;
 	}
 
+	// The objects a scene holds hidden until its script shows them on an event.
+	static readonly string[] Hidden =
+	{
+		"MenuDinoHunterWithStoreWork.equip_button", "MenuDinoHunterWithStoreWork.equipped_button",
+		"MenuDinoHunterWithStoreWork.LevelsDescriptionBoxObject", "MenuDinoHunterWithStoreWork.SnipersLevelsBoxes",
+		"MenuDinoHunterWithStoreWork.BonusLevelsBoxes", "MenuDinoHunterWithStoreWork.levelsimagses",
+		"MenuDinoHunterWithStoreWork.levelcampainimages", "MenuDinoHunterWithStoreWork.backtoMenu",
+		"Menu.notenough", "Menu.notenoughlife", "Menu.soundoff",
+		"Lightt.step1", "Lightt.step2", "Lightt.step3", "Lightt.step4",
+		"Animal_attack.HandScratch", "Animal_attack.bloodtexture",
+	};
+
 	// Every public field the script leaves unset gets a fresh child object named after the field
-	// (arrays 20 long); clips and skins are made new.
+	// (arrays 20 long; hidden ones inactive); clips and skins are made new.
 	static void Fill(Component script, GameObject parent)
 	{
 		foreach (var field in script.GetType().GetFields())
 		{
 			var type = field.FieldType;
 			if (field.IsStatic) continue;
+			bool active = Array.IndexOf(Hidden, script.GetType().Name + "." + field.Name) < 0;
 			if (type.IsArray && typeof(Object).IsAssignableFrom(type.GetElementType()) && field.GetValue(script) == null)
 			{
 				var array = Array.CreateInstance(type.GetElementType(), 20);
 				for (int i = 0; i < array.Length; i++)
-					array.SetValue(Make(type.GetElementType(), field.Name + "[" + i + "]", parent), i);
+					array.SetValue(Make(type.GetElementType(), field.Name + "[" + i + "]", parent, active), i);
 				field.SetValue(script, array);
 			}
 			else if (typeof(Object).IsAssignableFrom(type) && (Object)field.GetValue(script) == null)
-				field.SetValue(script, Make(type, field.Name, parent));
+				field.SetValue(script, Make(type, field.Name, parent, active));
 		}
 	}
 
-	static Object Make(Type type, string name, GameObject parent)
+	static Object Make(Type type, string name, GameObject parent, bool active)
 	{
 		if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
 		{
 			var child = Child(name, parent);
+			child.SetActive(active);
 			if (type == typeof(GameObject)) return child;
 			if (type == typeof(Transform)) return child.transform;
 			var component = child.AddComponent(type);

@@ -114,9 +114,11 @@ public class AnimalTests : GameTest
 	public void LightningFlickersItsFourSteps()
 	{
 		Start(2);
-		Do("wait 2.2");
+		Assert.False(Active("step1") || Active("step4"));
+		Do("wait 2.05");
+		Assert.True(Active("step1"));
+		Do("wait 0.15");
 		Assert.False(Active("step1"));
-		Assert.True(Active("step4"));
 		Do("wait 3.8");
 		Assert.False(Active("step1") || Active("step2") || Active("step3") || Active("step4"));
 		for (int i = 0; i < 60 && !Active("step1"); i++) Do("wait 0.02");
