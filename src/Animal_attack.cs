@@ -136,7 +136,7 @@ public class Animal_attack : MonoBehaviour
     IEnumerator AttackAnimation()
     {
         GetComponent<Animation>().CrossFade(attackAnim.name);
-        yield return new WaitForSeconds(GetComponent<Animation>()[attackAnim.name].speed = 0.1f);
+        yield return new WaitForSeconds(GetComponent<Animation>()[attackAnim.name].speed);
     }
 
     void showfail()

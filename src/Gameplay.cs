@@ -22,6 +22,7 @@ public class Gameplay : MonoBehaviour
 	public fadescript fade;
 	public AudioClip audio;
 	bool adshow=false;
+	bool rewarded=false;
 	public Text timeshow;
 
 	public Text[] objective1;
@@ -446,6 +447,8 @@ public class Gameplay : MonoBehaviour
 		clearscreen.SetActive(true);
 
 		Time.timeScale = 0;
+		if (rewarded) return;
+		rewarded=true;
 
 		MenuDinoHunterWithStoreWork.coinamount = PlayerPrefs.GetInt ("coin") + MenuDinoHunterWithStoreWork.savecoin;
 		PlayerPrefs.SetInt ("coin", MenuDinoHunterWithStoreWork.coinamount);

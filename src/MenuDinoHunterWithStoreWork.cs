@@ -1676,6 +1676,7 @@ void Start ()
                     levelsimagses[3].SetActive(false);
                     levelsimagses[4].SetActive(false);
                     levelsimagses[5].SetActive(false);
+                    levelsimagses[6].SetActive(false);
                     levelsimagses[8].SetActive(false);
                     levelsimagses[9].SetActive(false);
                     if (PlayerPrefs.GetInt("level8") == 1)
@@ -1734,6 +1735,7 @@ void Start ()
                     levelsimagses[3].SetActive(false);
                     levelsimagses[4].SetActive(false);
                     levelsimagses[5].SetActive(false);
+                    levelsimagses[6].SetActive(false);
                     levelsimagses[7].SetActive(false);
                     levelsimagses[9].SetActive(false);
                     if (PlayerPrefs.GetInt("level9") == 1)
@@ -1793,6 +1795,7 @@ void Start ()
                     levelsimagses[3].SetActive(false);
                     levelsimagses[4].SetActive(false);
                     levelsimagses[5].SetActive(false);
+                    levelsimagses[6].SetActive(false);
                     levelsimagses[7].SetActive(false);
                     levelsimagses[8].SetActive(false);
                     if (PlayerPrefs.GetInt("level10") == 1)
@@ -1858,6 +1861,7 @@ void Start ()
             levelsimagses[3].SetActive(false);
             levelsimagses[4].SetActive(false);
             levelsimagses[5].SetActive(false);
+            levelsimagses[6].SetActive(false);
             levelsimagses[7].SetActive(false);
             levelsimagses[8].SetActive(false);
             BonusLevelsBoxes[0].SetActive(true);
@@ -1883,6 +1887,7 @@ void Start ()
             levelsimagses[3].SetActive(false);
             levelsimagses[4].SetActive(false);
             levelsimagses[5].SetActive(false);
+            levelsimagses[6].SetActive(false);
             levelsimagses[7].SetActive(false);
             levelsimagses[8].SetActive(false);
             if (PlayerPrefs.GetInt("level11") == 1)
@@ -1918,6 +1923,7 @@ void Start ()
             levelsimagses[3].SetActive(false);
             levelsimagses[4].SetActive(false);
             levelsimagses[5].SetActive(false);
+            levelsimagses[6].SetActive(false);
             levelsimagses[7].SetActive(false);
             levelsimagses[8].SetActive(false);
             if (PlayerPrefs.GetInt("level12") == 1)
@@ -1954,6 +1960,7 @@ void Start ()
             levelsimagses[3].SetActive(false);
             levelsimagses[4].SetActive(false);
             levelsimagses[5].SetActive(false);
+            levelsimagses[6].SetActive(false);
             levelsimagses[7].SetActive(false);
             levelsimagses[8].SetActive(false);
             if (PlayerPrefs.GetInt("level13") == 1)

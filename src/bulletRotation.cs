@@ -204,7 +204,7 @@ public class bulletRotation : MonoBehaviour
 
     void OnCollisionEnter(Collision col)
     {
-        if (col.gameObject.tag == "Deer3" || col.gameObject.tag == "Deer1" || col.gameObject.tag == "Deer2" || col.gameObject.tag == "Deer4" ||col.gameObject.tag=="Deer5"|| col.gameObject.tag == "head2" || col.gameObject.tag == "head3"|| col.gameObject.tag == "head4"||col.gameObject.tag == "head5")
+        if (col.gameObject.tag == "Deer3" || col.gameObject.tag == "Deer1" || col.gameObject.tag == "Deer2" || col.gameObject.tag == "Deer4" ||col.gameObject.tag=="Deer5"|| col.gameObject.tag == "Deer6" || col.gameObject.tag == "head2" || col.gameObject.tag == "head3"|| col.gameObject.tag == "head4"||col.gameObject.tag == "head5")
         {
             print("cloide");
             if (Application.loadedLevel == 4)

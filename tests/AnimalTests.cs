@@ -72,10 +72,11 @@ public class AnimalTests : GameTest
 	[InlineData(10, "Deer2 Deer3 Deer4", 3)]
 	[InlineData(11, "Deer1 Deer2 Deer3 Deer4 Deer5", 0)]
 	[InlineData(14, "Deer2 Deer3 Deer4 Deer5 Deer6", 0)]
-	public void OneShotKillsByLevel(int level, string killed, int kills)
+	[InlineData(14, "Deer2 Deer3 Deer4 Deer5 Deer6", 0, "Deer6")]
+	public void OneShotKillsByLevel(int level, string killed, int kills, string hit = "Deer1")
 	{
 		Hunt(level);
-		Do("hit Deer1");
+		Do("hit " + hit);
 		Assert.Equal(killed, string.Join(" ", Enumerable.Range(1, 6).Select(i => "Deer" + i).Where(Gone)));
 		Assert.Equal(kills, Hit_Body.killcounter);
 	}

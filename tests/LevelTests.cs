@@ -47,6 +47,9 @@ public class LevelTests : GameTest
 		Assert.True(Active("clearscreen"));
 		Assert.Equal(0f, Time.timeScale);
 		Assert.Equal((10, 1, 20, 1), (Pref("buget"), Pref("coin"), Pref("XP"), Pref("level2")));
+		Do("click pausebutton", "click Resumebutton", "wait 2");
+		Assert.True(Active("clearscreen"));
+		Assert.Equal((10, 1, 20), (Pref("buget"), Pref("coin"), Pref("XP")));
 	}
 
 	[Theory] // G3: objective and reward by level

@@ -158,6 +158,9 @@ public class StoreMenuTests : GameTest
 		Do("click Sniper_Series", "click level_images 0");
 		Assert.True(Active("Level_canvas") && Active("levelsimagses[0]") && Active("SnipersLevelsBoxes[0]"));
 		Assert.False(Active("levelsimagses[1]") || Active("SnipersLevelsBoxes[11]"));
+		Do("click level_images 6", "click level_images 7");
+		Assert.True(Active("levelsimagses[7]"));
+		Assert.False(Active("levelsimagses[6]"));
 		Do("click levelselectionpanel");
 		Assert.False(Active("Level_canvas") || Active("levelsimagses[0]"));
 		Do("click Bonus_Series", "click level_images 10");
