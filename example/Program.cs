@@ -55,7 +55,7 @@ public static class Program
 				default: output = "unknown command: " + words[0]; break;
 			}
 		}
-		catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException)
+		catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is OverflowException || e is InvalidCastException)
 		{
 			output = "bad arguments: " + line;
 		}
