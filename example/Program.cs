@@ -80,7 +80,7 @@ public static class Program
 
 	static string Hit(string tag)
 	{
-		var bullet = bulletRotation.insctance;
+		var bullet = bulletRotation.instance;
 		var target = GameObject.FindWithTag(tag);
 		if (bullet == null || !bullet.gameObject.activeInHierarchy) return "no bullet in flight";
 		if (target == null) return "nothing tagged " + tag;

@@ -21,7 +21,7 @@ public class bulletRotation : MonoBehaviour
     bool isFollowing2;
     float count;
     public GameObject blood;
-    public static bulletRotation insctance;
+    public static bulletRotation instance;
     RaycastHit hit;
 
     float distanceCovered;
@@ -30,7 +30,7 @@ public class bulletRotation : MonoBehaviour
 
     void Awake()
     {
-        insctance = this;
+        instance = this;
         isFollowing = true;
         print(this.gameObject.name);
         rigid = GetComponent<Rigidbody>();

@@ -17,7 +17,7 @@ public class camerSlowMo : MonoBehaviour
     }
     public void stop()
 	{
-        bulletRotation.insctance.AnimationFunction();
+        bulletRotation.instance.AnimationFunction();
 	}
     public static void uni()
 	{
