@@ -82,7 +82,7 @@ public class Animal_attack : MonoBehaviour
                 _me.rotation = Quaternion.Slerp(_me.rotation, Quaternion.LookRotation(player.position - _me.position), Time.deltaTime * 9);
                 _me.eulerAngles = new Vector3(0, _me.eulerAngles.y, 0);
                 Vector3 speed = _me.TransformDirection(0, 0, localSpeed);
-                GetComponent<Rigidbody>().MovePosition(new Vector3(GetComponent<Rigidbody>().position.x, GetComponent<Rigidbody>().position.y, GetComponent<Rigidbody>().position.z) + speed * Time.deltaTime);
+                GetComponent<Rigidbody>().MovePosition(GetComponent<Rigidbody>().position + speed * Time.deltaTime);
                 model.GetComponent<Animation>().Play(moveAnim.name);
             }
             else if (Vector3.Distance(_me.position, player.position) <= attackDist)
@@ -114,17 +114,16 @@ public class Animal_attack : MonoBehaviour
         _me.rotation = Quaternion.Slerp(_me.rotation, Quaternion.LookRotation(player.position - _me.position), Time.deltaTime * 9);
         _me.eulerAngles = new Vector3(0, _me.eulerAngles.y, 0);
         Vector3 speed = _me.TransformDirection(0, 0, localSpeed);
-        GetComponent<Rigidbody>().MovePosition(new Vector3(GetComponent<Rigidbody>().position.x, GetComponent<Rigidbody>().position.y, GetComponent<Rigidbody>().position.z) + speed * Time.deltaTime);
+        GetComponent<Rigidbody>().MovePosition(GetComponent<Rigidbody>().position + speed * Time.deltaTime);
         model.GetComponent<CapsuleCollider>().direction = 1;
-        Vector3 center = new Vector3(0f, 1f, 0.14f);
-        model.GetComponent<CapsuleCollider>().center = center;
+        model.GetComponent<CapsuleCollider>().center = new Vector3(0f, 1f, 0.14f);
         if (model.GetComponent<Animation>().IsPlaying(attackAnim.name))
         {
             FailCamAction.SetActive(true);
             Failcam = true;
             Gameplay.timeroff = true;
             Invoke("showfail", 2f);
-            Vector3 fwd = player.transform.position - this.transform.position;
+            Vector3 fwd = player.position - this.transform.position;
             RaycastHit hit;
             if (Physics.Raycast(transform.position, fwd, out hit))
             {

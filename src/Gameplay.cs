@@ -145,7 +145,7 @@ public class Gameplay : MonoBehaviour
 			{
 				textTime = System.String.Format ("{0:00}:{1:00}:{2:00}", minutes, seconds, fraction);
 				if (!timeroff) {
-					timeshow.text=textTime.ToString();
+					timeshow.text=textTime;
 					if (Application.loadedLevel == 2) objective1 [0].text = "Kill 1 Dear" + Hit_Body.killcounter + " /1";
 					if (Application.loadedLevel == 3) objective1 [0].text = "Kill 1 Bear" + Hit_Body.killcounter + " /1";
 					if (Application.loadedLevel == 4) objective1 [0].text = "Kill 2 Camels" + Hit_Body.killcounter + " /2";

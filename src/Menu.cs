@@ -493,8 +493,7 @@ public class Menu : MonoBehaviour {
 
 
     public void level2selected(){
-        int Mission1 = PlayerPrefs.GetInt("level2");
-        if (Mission1 == 1)
+        if (PlayerPrefs.GetInt("level2") == 1)
         {
             buttonplay.SetActive(true);
             level1load = false;
@@ -516,8 +515,7 @@ public class Menu : MonoBehaviour {
     }
 
     public void level3selected(){
-        int Mission2 = PlayerPrefs.GetInt("level3");
-        if (Mission2 == 1)
+        if (PlayerPrefs.GetInt("level3") == 1)
         {
             buttonplay.SetActive(true);
             level1load = false;
@@ -539,8 +537,7 @@ public class Menu : MonoBehaviour {
     }
 
     public void level4selected(){
-        int Mission3 = PlayerPrefs.GetInt("level4");
-        if (Mission3 == 1)
+        if (PlayerPrefs.GetInt("level4") == 1)
         {
             buttonplay.SetActive(true);
             level1load = false;
@@ -562,8 +559,7 @@ public class Menu : MonoBehaviour {
     }
 
     public void level5selected(){
-        int Mission4 = PlayerPrefs.GetInt("level5");
-        if (Mission4 == 1)
+        if (PlayerPrefs.GetInt("level5") == 1)
         {
             buttonplay.SetActive(true);
             level1load = false;
@@ -585,8 +581,7 @@ public class Menu : MonoBehaviour {
     }
 
     public void level6selected(){
-        int Mission5 = PlayerPrefs.GetInt("level6");
-        if (Mission5 == 1)
+        if (PlayerPrefs.GetInt("level6") == 1)
         {
             buttonplay.SetActive(true);
             level1load = false;
@@ -608,8 +603,7 @@ public class Menu : MonoBehaviour {
     }
 
     public void level7selected(){
-        int Mission6 = PlayerPrefs.GetInt("level7");
-        if (Mission6 == 1)
+        if (PlayerPrefs.GetInt("level7") == 1)
         {
             buttonplay.SetActive(true);
             level1load = false;
@@ -631,8 +625,7 @@ public class Menu : MonoBehaviour {
     }
 
     public void level8selected(){
-        int Mission7 = PlayerPrefs.GetInt("level8");
-        if (Mission7 == 1)
+        if (PlayerPrefs.GetInt("level8") == 1)
         {
             buttonplay.SetActive(true);
             level1load = false;
@@ -654,8 +647,7 @@ public class Menu : MonoBehaviour {
     }
 
     public void level9selected(){
-        int Mission8 = PlayerPrefs.GetInt("level9");
-        if (Mission8 == 1)
+        if (PlayerPrefs.GetInt("level9") == 1)
         {
             buttonplay.SetActive(true);
             level1load = false;
@@ -677,8 +669,7 @@ public class Menu : MonoBehaviour {
     }
 
     public void level10selected(){
-        int Mission9 = PlayerPrefs.GetInt("level10");
-        if (Mission9 == 1)
+        if (PlayerPrefs.GetInt("level10") == 1)
         {
             buttonplay.SetActive(true);
             level1load = false;

@@ -34,7 +34,7 @@ public class bulletRotation : MonoBehaviour
         isFollowing = true;
         print(this.gameObject.name);
         rigid = GetComponent<Rigidbody>();
-        MycameraPos = transform.GetChild(2).transform;
+        MycameraPos = transform.GetChild(2);
         print(transform.GetChild(0).gameObject.name);
         bullet = transform.GetChild(0).gameObject;
     }
@@ -354,7 +354,7 @@ public class bulletRotation : MonoBehaviour
             }
             SendMessageUpwards(DoHitMethodName, SendMessageOptions.DontRequireReceiver);
 
-            GameObject ob = Instantiate(blood, this.transform.position, Quaternion.identity) as GameObject;
+            Instantiate(blood, this.transform.position, Quaternion.identity);
             Destroy(this.gameObject);
             DestSlowMotion();
         }
